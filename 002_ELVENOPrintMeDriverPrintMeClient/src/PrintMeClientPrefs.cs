@@ -46,5 +46,9 @@ namespace ELVENO.PrintMeDriver.PrintMeClient
         public string REGINSTALLPATH64BITOS { get; set; }
         [JsonProperty("reginstallpath32bitos")]
         public string REGINSTALLPATH32BITOS { get; set; }   
+        [JsonProperty("isstaples")]
+        public bool IsStaples { get; set; }
+        [JsonProperty("ispublic")]
+        public bool IsPublic { get; set; }
     }
 }

@@ -1,0 +1,84 @@
+using ELVENO.PrintMeDriver.PrintMeClient;
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace ELVENO.PrintMeDriver.PrintMeClientView
+{
+    /// <summary>
+    /// The title, links, logos and taskbar icon that the conversion, progress and settings windows
+    /// share with the other forms.
+    /// </summary>
+    internal static class FormLook
+    {
+        /// <summary>
+        /// label7 and linkLblSettings are null for the settings window, which has no Settings link.
+        /// </summary>
+        internal static void Apply(Form form, PictureBox picSmallLogo, PictureBox picBigLogo, LinkLabel linkLblPrivacyPolicy, Label label6, LinkLabel linkLblTermsOfUse, Label label7, LinkLabel linkLblSettings)
+        {
+            form.Text = Utilities.GetAppName();
+            linkLblPrivacyPolicy.Text = Utilities.localValues.FirstOrDefault(a => a.Key == "linkLblPrivacyPolicy").Value;
+            linkLblTermsOfUse.Text = Utilities.localValues.FirstOrDefault(a => a.Key == "linkLblTermsOfUse").Value;
+            linkLblPrivacyPolicy.LinkArea = new LinkArea(0, linkLblPrivacyPolicy.Text.Length);
+            linkLblTermsOfUse.LinkArea = new LinkArea(0, linkLblTermsOfUse.Text.Length);
+            label6.Left = linkLblPrivacyPolicy.Left + linkLblPrivacyPolicy.Width - 2;
+            linkLblTermsOfUse.Left = label6.Left + 7;
+            linkLblPrivacyPolicy.LinkClicked += (sender, e) => OpenPage(Utilities.prefs.PrivacyPolicy);
+            linkLblTermsOfUse.LinkClicked += (sender, e) => OpenPage(Utilities.prefs.TermsOfUse);
+            if (linkLblSettings != null)
+            {
+                linkLblSettings.Text = Utilities.localValues.FirstOrDefault(a => a.Key == "linkLblSettings").Value;
+                linkLblSettings.LinkArea = new LinkArea(0, linkLblSettings.Text.Length);
+                label7.Left = linkLblTermsOfUse.Left + linkLblTermsOfUse.Width - 2;
+                linkLblSettings.Left = label7.Left + 7;
+                linkLblSettings.LinkClicked += linkLblSettings_LinkClicked;
+            }
+            if (Utilities.isStaples)
+            {
+                picSmallLogo.Hide();
+                using (Stream logoStream = PrintMeClient.GetEmbeddedResourceStream())
+                {
+                    if (logoStream != null)
+                        picBigLogo.Image = Image.FromStream(logoStream);
+                }
+            }
+            else if (Utilities.config.SecondaryLogo != "")
+            {
+                picSmallLogo.ImageLocation = Utilities.config.SecondaryLogo;
+            }
+            if (Utilities.config.MainLogo != "")
+                picBigLogo.ImageLocation = Utilities.config.MainLogo;
+            if (Utilities.config.WinTaskbarIcon.Trim() != string.Empty)
+                form.Icon = new Icon(Utilities.config.WinTaskbarIcon.Trim());
+        }
+
+        private static void OpenPage(string url)
+        {
+            try
+            {
+                Process.Start(url);
+            }
+            catch (Exception ex)
+            {
+                Utilities.WriteLog("Time: " + DateTime.Now.ToString() + "Exception occurred. Source: " + ex.Source + " Message: " + ex.Message + " Stacktrace: " + ex.StackTrace + " InnerException: " + ex.InnerException);
+            }
+        }
+
+        private static void linkLblSettings_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            try
+            {
+                FrmPreferences frmPreferences = new FrmPreferences();
+                frmPreferences.Focus();
+                frmPreferences.ShowDialog();
+            }
+            catch (Exception ex)
+            {
+                Utilities.WriteLog("Time: " + DateTime.Now.ToString() + "Exception occurred. Source: " + ex.Source + " Message: " + ex.Message + " Stacktrace: " + ex.StackTrace + " InnerException: " + ex.InnerException);
+            }
+        }
+    }
+}

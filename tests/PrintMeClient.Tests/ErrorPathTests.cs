@@ -1,0 +1,71 @@
+using ELVENO.PrintMeDriver.PrintMeClient;
+using ELVENO.PrintMeDriver.PrintMeClientUI;
+using ELVENO.PrintMeDriver.PrintMeClientView;
+using PrintMeServer;
+using Xunit;
+
+namespace PrintMeClient.Tests
+{
+    /// <summary>
+    /// Each failure of a job with an address stored ends in FrmError with the message of its cause.
+    /// </summary>
+    public class ErrorPathTests : DriverHarness
+    {
+        private readonly PMUIClientInterface client = new PMUIClientInterface();
+
+        public ErrorPathTests()
+        {
+            Utilities.config.EmailTo = "ann@example.com";
+            Utilities.UpdateConfig(Utilities.config);
+        }
+
+        private string ErrorOfJob()
+        {
+            var driver = RunDriver(() => client.PMUIClientUploadDocument("printer", NewJob(), "Failing.docx"));
+            string message = CloseError();
+            AssertReturns(driver);
+            return message;
+        }
+
+        [Fact]
+        public void ServerDownShowsConnectionTimeout()
+        {
+            int port;
+            StartServer(1, 0, out port).Stop();
+            Utilities.prefs.Host = "localhost:" + port;
+            Assert.Equal(LocalText("lblConnectionTimeout"), ErrorOfJob());
+        }
+
+        [Fact]
+        public void UsedUpAllowanceShowsMaximumLimitReached()
+        {
+            int port;
+            StubServer server = StartServer(0, 0, out port);
+            Utilities.prefs.Host = "localhost:" + port;
+            Assert.Equal(LocalText("lblMaximumLimitReached"), ErrorOfJob());
+            Assert.Empty(server.Documents);
+            server.Stop();
+        }
+
+        [Fact]
+        public void ProcessingPastTheTimeoutShowsGetDRNTimeout()
+        {
+            int port;
+            StubServer server = StartServer(10, 60, out port);
+            Utilities.prefs.Host = "localhost:" + port;
+            Utilities.prefs.GetDRNTimeout = 2;
+            Assert.Equal(LocalText("lblGetDRNTimeout"), ErrorOfJob());
+            Assert.Single(server.Documents);
+            server.Stop();
+        }
+
+        [Fact]
+        public void PdfOverTheSizeLimitShowsPdfSize()
+        {
+            Utilities.prefs.FileSizeLimitInMB = 0;
+            int uploads = Server.Documents.Count;
+            Assert.Equal(LocalText("lblPdfSize"), ErrorOfJob());
+            Assert.Equal(uploads, Server.Documents.Count);
+        }
+    }
+}
