@@ -34,7 +34,7 @@ namespace ELVENO.PrintMeDriver.PrintMeClientView
                 linkLblSettings.LinkArea = new LinkArea(0, linkLblSettings.Text.Length);
                 label7.Left = linkLblTermsOfUse.Left + linkLblTermsOfUse.Width - 2;
                 linkLblSettings.Left = label7.Left + 7;
-                linkLblSettings.LinkClicked += linkLblSettings_LinkClicked;
+                linkLblSettings.LinkClicked += (sender, e) => new PrintMeClient().OpenPreferences();
             }
             if (Utilities.isStaples)
             {
@@ -60,20 +60,6 @@ namespace ELVENO.PrintMeDriver.PrintMeClientView
             try
             {
                 Process.Start(url);
-            }
-            catch (Exception ex)
-            {
-                Utilities.WriteLog("Time: " + DateTime.Now.ToString() + "Exception occurred. Source: " + ex.Source + " Message: " + ex.Message + " Stacktrace: " + ex.StackTrace + " InnerException: " + ex.InnerException);
-            }
-        }
-
-        private static void linkLblSettings_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
-        {
-            try
-            {
-                FrmPreferences frmPreferences = new FrmPreferences();
-                frmPreferences.Focus();
-                frmPreferences.ShowDialog();
             }
             catch (Exception ex)
             {

@@ -112,7 +112,7 @@ namespace ELVENO.PrintMeDriver.PrintMeClientView
                 conversionConnectionEvent.Set();
 
                 errorCategory = ConstantsAndEnums.GETDRNTIMEOUT;
-                uploadWorker.ReportProgress(100, DRNPROCESSED);
+                uploadWorker.ReportProgress(100, true);
                 Stopwatch processingTime = Stopwatch.StartNew();
                 while (drn.Status != DRNPROCESSED)
                 {
