@@ -56,11 +56,9 @@ namespace PrintMeServer
                         HttpListenerContext context = listener.GetContext();
                         ThreadPool.QueueUserWorkItem(_ => Handle(context));
                     }
-                    catch (HttpListenerException)
+                    catch (Exception)
                     {
-                    }
-                    catch (ObjectDisposedException)
-                    {
+                        // Stop closes the listener under a waiting GetContext.
                     }
                 }
             }) { IsBackground = true }.Start();
@@ -108,11 +106,18 @@ namespace PrintMeServer
                 answer = new { error = ex.Message };
             }
             byte[] body = Encoding.UTF8.GetBytes(answer == null ? "{}" : JsonConvert.SerializeObject(answer));
-            context.Response.StatusCode = status;
-            context.Response.ContentType = "application/json";
-            context.Response.ContentLength64 = body.Length;
-            context.Response.OutputStream.Write(body, 0, body.Length);
-            context.Response.Close();
+            try
+            {
+                context.Response.StatusCode = status;
+                context.Response.ContentType = "application/json";
+                context.Response.ContentLength64 = body.Length;
+                context.Response.OutputStream.Write(body, 0, body.Length);
+                context.Response.Close();
+            }
+            catch (Exception)
+            {
+                // The client gave up on the request, or the server is stopping.
+            }
         }
 
         /// <summary>

@@ -34,6 +34,9 @@ namespace PrintMeClient.Tests
             Utilities.prefs.IsPublic = false;
             Utilities.prefs.FileSizeLimitInMB = 100;
             Utilities.prefs.GetDRNTimeout = 120;
+            // The email window's timeout worker of an earlier test would otherwise fire during a
+            // later one and set the static FrmEmailPhoneEntry.isTimedOut that all windows share.
+            Utilities.prefs.ConversionTimeout = 600;
             Utilities.config = Config.GetConfig();
         }
 

@@ -60,6 +60,13 @@ namespace PrintMeClient.Tests
         }
 
         [Fact]
+        public void ConversionPastItsTimeoutShowsConversionFailure()
+        {
+            Utilities.prefs.ConversionTimeout = 0;
+            Assert.Equal(LocalText("lblConversionFailure"), ErrorOfJob());
+        }
+
+        [Fact]
         public void PdfOverTheSizeLimitShowsPdfSize()
         {
             Utilities.prefs.FileSizeLimitInMB = 0;
