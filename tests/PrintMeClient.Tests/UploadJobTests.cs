@@ -3,6 +3,8 @@ using ELVENO.PrintMeDriver.PrintMeClientUI;
 using ELVENO.PrintMeDriver.PrintMeClientView;
 using Newtonsoft.Json;
 using PrintMeServer;
+using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -97,6 +99,23 @@ namespace PrintMeClient.Tests
             AssertReturns(driver);
             Assert.Equal("+44 7700 900123", OwnerEmail(uploaded));
             Assert.Equal("owner@example.com", StoredEmail());
+        }
+
+        [Fact]
+        public void BrandedLogoIsEmbeddedForEachCulture()
+        {
+            using (Stream logo = ELVENO.PrintMeDriver.PrintMeClientView.PrintMeClient.GetEmbeddedResourceStream())
+                Assert.Equal(new Size(200, 120), Image.FromStream(logo).Size);
+            CultureInfo culture = Thread.CurrentThread.CurrentUICulture;
+            Thread.CurrentThread.CurrentUICulture = new CultureInfo("fr-FR");
+            try
+            {
+                Assert.NotNull(ELVENO.PrintMeDriver.PrintMeClientView.PrintMeClient.GetEmbeddedResourceStream());
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentUICulture = culture;
+            }
         }
 
         [Fact]
