@@ -120,7 +120,11 @@ namespace ELVENO.PrintMeDriver.PrintMeClient
             File.WriteAllText(Path.Combine(prefs.TempFilePath, configName + ".json"), JsonConvert.SerializeObject(updated, Formatting.Indented));
         }
 
-        public static void ConvertPS2PDF(string psPath)
+        /// <summary>
+        /// False when gs reports a failure. gs may leave a PDF without pages behind then, so it is
+        /// deleted: a missing PDF is what tells each form that the conversion failed.
+        /// </summary>
+        public static bool ConvertPS2PDF(string psPath)
         {
             string pdfPath = Path.Combine(Path.GetDirectoryName(psPath), Path.GetFileNameWithoutExtension(psPath) + ".pdf");
             ProcessStartInfo startInfo = new ProcessStartInfo("gs", "-q -dBATCH -dNOPAUSE -dSAFER -sDEVICE=pdfwrite -sOutputFile=\"" + pdfPath + "\" \"" + psPath + "\"")
@@ -131,12 +135,18 @@ namespace ELVENO.PrintMeDriver.PrintMeClient
             using (Process gs = Process.Start(startInfo))
             {
                 gs.WaitForExit();
+                if (gs.ExitCode != 0)
+                    File.Delete(pdfPath);
+                return gs.ExitCode == 0;
             }
         }
 
+        /// <summary>
+        /// A missing file is not too big: FrmProgress reports it as a conversion failure.
+        /// </summary>
         public static bool IsFileTooBig(string path)
         {
-            return new FileInfo(path).Length > prefs.FileSizeLimitInMB * 1024 * 1024;
+            return File.Exists(path) && new FileInfo(path).Length > prefs.FileSizeLimitInMB * 1024 * 1024;
         }
 
         /// <summary>

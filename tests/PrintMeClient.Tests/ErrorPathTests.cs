@@ -2,6 +2,9 @@ using ELVENO.PrintMeDriver.PrintMeClient;
 using ELVENO.PrintMeDriver.PrintMeClientUI;
 using ELVENO.PrintMeDriver.PrintMeClientView;
 using PrintMeServer;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 
 namespace PrintMeClient.Tests
@@ -19,9 +22,9 @@ namespace PrintMeClient.Tests
             Utilities.UpdateConfig(Utilities.config);
         }
 
-        private string ErrorOfJob()
+        private string ErrorOfJob(string job = null)
         {
-            var driver = RunDriver(() => client.PMUIClientUploadDocument("printer", NewJob(), "Failing.docx"));
+            var driver = RunDriver(() => client.PMUIClientUploadDocument("printer", job ?? NewJob(), "Failing.docx"));
             string message = CloseError();
             AssertReturns(driver);
             return message;
@@ -64,6 +67,30 @@ namespace PrintMeClient.Tests
         {
             Utilities.prefs.ConversionTimeout = 0;
             Assert.Equal(LocalText("lblConversionFailure"), ErrorOfJob());
+        }
+
+        /// <summary>
+        /// With the address stored, the conversion window meets the failure; on first use, Next
+        /// after the conversion has ended hands it to the upload window.
+        /// </summary>
+        [Fact]
+        public void JobThatGhostscriptCannotReadShowsConversionFailureAndUploadsNothing()
+        {
+            string job = Path.Combine(TempFolder, "job.ps");
+            File.WriteAllText(job, "This is a plain text file, not PostScript.");
+            int uploads = Server.Documents.Count;
+            Assert.Equal(LocalText("lblConversionFailure"), ErrorOfJob(job));
+
+            Utilities.config.EmailTo = "";
+            Utilities.UpdateConfig(Utilities.config);
+            var driver = RunDriver(() => client.PMUIClientUploadDocument("printer", job, "Failing.docx"));
+            Form entry = WaitForForm<FrmEmailPhoneEntry>();
+            Assert.True(SpinWait.SpinUntil(() => FrmEmailPhoneEntry.isConversionCompleted, 30000));
+            OnUi(entry, () => Field<RichTextBox>(entry, "txtEmailOrMobile").Text = "ann@example.com");
+            Click(entry, "cmdNext");
+            Assert.Equal(LocalText("lblConversionFailure"), CloseError());
+            AssertReturns(driver);
+            Assert.Equal(uploads, Server.Documents.Count);
         }
 
         [Fact]

@@ -73,7 +73,8 @@ namespace ELVENO.PrintMeDriver.PrintMeClientView
         {
             try
             {
-                e.Result = Task.Run(() => Utilities.ConvertPS2PDF(FilePath)).Wait(Utilities.prefs.ConversionTimeout * 1000);
+                Task<bool> conversion = Task.Run(() => Utilities.ConvertPS2PDF(FilePath));
+                e.Result = conversion.Wait(Utilities.prefs.ConversionTimeout * 1000) && conversion.Result;
             }
             catch (Exception ex)
             {

@@ -94,6 +94,11 @@ namespace ELVENO.PrintMeDriver.PrintMeClientView
                 string pdfPath = Path.GetDirectoryName(FilePath) + "\\" + Path.GetFileNameWithoutExtension(FilePath) + ".pdf";
                 RESTAPIClient client = new RESTAPIClient(this);
 
+                // The email window hands over a job whose conversion has failed, and left no PDF.
+                errorCategory = ConstantsAndEnums.CONVERSIONFAILURE;
+                if (!File.Exists(pdfPath))
+                    throw new FileNotFoundException("The conversion left no PDF.", pdfPath);
+
                 errorCategory = ConstantsAndEnums.CONNECTIONTIMEOUT;
                 int serverTime = client.GetServerTime(RESTAPIClient.URL_SERVERTIME, Utilities.prefs.GetServerTimeout);
                 uploadConnectionEvent.Set();
