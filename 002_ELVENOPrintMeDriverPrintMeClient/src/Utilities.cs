@@ -121,12 +121,20 @@ namespace ELVENO.PrintMeDriver.PrintMeClient
         }
 
         /// <summary>
+        /// The PDF that ConvertPS2PDF writes beside the PostScript file, under the same base name.
+        /// </summary>
+        public static string GetPdfPath(string psPath)
+        {
+            return Path.Combine(Path.GetDirectoryName(psPath), Path.GetFileNameWithoutExtension(psPath) + ".pdf");
+        }
+
+        /// <summary>
         /// False when gs reports a failure. gs may leave a PDF without pages behind then, so it is
         /// deleted: a missing PDF is what tells each form that the conversion failed.
         /// </summary>
         public static bool ConvertPS2PDF(string psPath)
         {
-            string pdfPath = Path.Combine(Path.GetDirectoryName(psPath), Path.GetFileNameWithoutExtension(psPath) + ".pdf");
+            string pdfPath = GetPdfPath(psPath);
             ProcessStartInfo startInfo = new ProcessStartInfo("gs", "-q -dBATCH -dNOPAUSE -dSAFER -sDEVICE=pdfwrite -sOutputFile=\"" + pdfPath + "\" \"" + psPath + "\"")
             {
                 UseShellExecute = false,
@@ -198,7 +206,7 @@ namespace ELVENO.PrintMeDriver.PrintMeClient
 
         public static void CleanUp()
         {
-            string pdfPath = Path.Combine(Path.GetDirectoryName(FilePath), Path.GetFileNameWithoutExtension(FilePath) + ".pdf");
+            string pdfPath = GetPdfPath(FilePath);
             if (File.Exists(FilePath))
                 File.Delete(FilePath);
             if (File.Exists(pdfPath))

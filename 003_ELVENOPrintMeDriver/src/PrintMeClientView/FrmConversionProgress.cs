@@ -107,7 +107,7 @@ namespace ELVENO.PrintMeDriver.PrintMeClientView
                 if (isCancelled)
                     return;
                 Hide();
-                string pdfPath = Path.GetDirectoryName(FilePath) + "\\" + Path.GetFileNameWithoutExtension(FilePath) + ".pdf";
+                string pdfPath = Utilities.GetPdfPath(FilePath);
                 if (!isConverted || !File.Exists(pdfPath))
                 {
                     FrmError frmError = new FrmError(ConstantsAndEnums.CONVERSIONFAILURE);

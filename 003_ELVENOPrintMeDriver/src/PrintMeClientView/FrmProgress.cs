@@ -91,7 +91,7 @@ namespace ELVENO.PrintMeDriver.PrintMeClientView
         {
             try
             {
-                string pdfPath = Path.GetDirectoryName(FilePath) + "\\" + Path.GetFileNameWithoutExtension(FilePath) + ".pdf";
+                string pdfPath = Utilities.GetPdfPath(FilePath);
                 RESTAPIClient client = new RESTAPIClient(this);
 
                 // The email window hands over a job whose conversion has failed, and left no PDF.
