@@ -189,8 +189,8 @@ namespace ELVENO.PrintMeDriver
                         {
                             if (imageStream != null)
                             {
-                                Image image = Image.FromStream(imageStream);
-                                picBigLogo.Image = image;
+                                using (Image image = Image.FromStream(imageStream))
+                                    picBigLogo.Image = new Bitmap(image);
                             }
                         }
                     }
@@ -314,6 +314,7 @@ namespace ELVENO.PrintMeDriver
                     frmPreferences.Focus();
 
                     frmPreferences.ShowDialog();
+                    frmPreferences.Dispose();
                 }
                 catch (Exception ex)
                 {

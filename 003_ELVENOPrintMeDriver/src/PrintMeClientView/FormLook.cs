@@ -42,7 +42,8 @@ namespace ELVENO.PrintMeDriver.PrintMeClientView
                 using (Stream logoStream = PrintMeClient.GetEmbeddedResourceStream())
                 {
                     if (logoStream != null)
-                        picBigLogo.Image = Image.FromStream(logoStream);
+                        using (Image logoImage = Image.FromStream(logoStream))
+                            picBigLogo.Image = new Bitmap(logoImage);
                 }
             }
             else if (Utilities.config.SecondaryLogo != "")

@@ -245,8 +245,8 @@ namespace ELVENO.PrintMeDriver.PrintMeClientView
                     {
                         if (logoStream != null)
                         {
-                            var logoImage = Image.FromStream(logoStream);
-                            picBigLogo.Image = logoImage;
+                            using (var logoImage = Image.FromStream(logoStream))
+                                picBigLogo.Image = new Bitmap(logoImage);
                         }
                     }
                 }
@@ -363,6 +363,7 @@ namespace ELVENO.PrintMeDriver.PrintMeClientView
                         Hide();
                         frm2.Focus();
                         frm2.ShowDialog();
+                        frm2.Dispose();
                     }
                     else if (!Utilities.IsPublic())
                     {
@@ -372,6 +373,7 @@ namespace ELVENO.PrintMeDriver.PrintMeClientView
                         Hide();
                         frm1.Focus();
                         frm1.ShowDialog();
+                        frm1.Dispose();
                     }
                 }
             }
@@ -392,6 +394,7 @@ namespace ELVENO.PrintMeDriver.PrintMeClientView
                 FrmPreferences frmPref = new FrmPreferences();
                 frmPref.Focus();
                 frmPref.ShowDialog();
+                frmPref.Dispose();
             }
             catch (Exception ex)
             {
@@ -480,6 +483,7 @@ namespace ELVENO.PrintMeDriver.PrintMeClientView
                     FrmConversionProgress frmConversionProgress = new FrmConversionProgress(FilePath, documentName, "FrmEmailPhoneEntry");
                     frmConversionProgress.Focus();
                     frmConversionProgress.ShowDialog();
+                    frmConversionProgress.Dispose();
                 }
             }
             catch (Exception ex)

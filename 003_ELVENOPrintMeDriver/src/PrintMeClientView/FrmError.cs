@@ -133,9 +133,8 @@ namespace ELVENO.PrintMeDriver.PrintMeClientView
                     {
                         if (bigLogo != null)
                         {
-                            Image bgImage = Image.FromStream(bigLogo);
-
-                            picBigLogo.Image = bgImage;
+                            using (Image bgImage = Image.FromStream(bigLogo))
+                                picBigLogo.Image = new Bitmap(bgImage);
                         }
                     }
                 }
@@ -261,6 +260,7 @@ namespace ELVENO.PrintMeDriver.PrintMeClientView
                 preferences.Focus();
                 // Modal, so this dialog is blocked until preferences close.
                 preferences.ShowDialog();
+                preferences.Dispose();
             }
             catch (Exception ex)
             {

@@ -27,12 +27,14 @@ namespace ELVENO.PrintMeDriver.PrintMeClientView
                 frmEmailPhoneEntry.Focus();
                 frmEmailPhoneEntry.Activate();
                 frmEmailPhoneEntry.ShowDialog();
+                frmEmailPhoneEntry.Dispose();
             }
             else if (Utilities.IsEmailOrMobileAvailable())
             {
                 FrmConversionProgress frmConversionProgress = new FrmConversionProgress(Utilities.FilePath, Utilities.DocumentName);
                 frmConversionProgress.Focus();
                 frmConversionProgress.ShowDialog();
+                frmConversionProgress.Dispose();
             }
             else
             {
@@ -43,6 +45,7 @@ namespace ELVENO.PrintMeDriver.PrintMeClientView
                 {
                     frmEmailPhoneEntry.Focus();
                     frmEmailPhoneEntry.ShowDialog();
+                    frmEmailPhoneEntry.Dispose();
                 }
                 catch (Exception ex)
                 {
@@ -81,6 +84,7 @@ namespace ELVENO.PrintMeDriver.PrintMeClientView
                 FrmPreferences frmPreferences = new FrmPreferences();
                 frmPreferences.Focus();
                 frmPreferences.ShowDialog();
+                frmPreferences.Dispose();
             }
             catch (Exception ex)
             {
