@@ -89,7 +89,8 @@ namespace ELVENO.PrintMeDriver.PrintMeClient
 
                 WebProxy webProxy = WebProxy.GetDefaultProxy();
                 webProxy.UseDefaultCredentials = true;
-                webProxy.Credentials = cred;
+                if (cred != null)
+                    webProxy.Credentials = cred;
 
                 HttpClientHandler httpClientHandler = new HttpClientHandler
                 {
@@ -176,6 +177,7 @@ namespace ELVENO.PrintMeDriver.PrintMeClient
                 request.Headers.Add(RESTAPIClient.TIMESTAMP, timestamp.ToString());
 
                 HttpResponseMessage hr = await hClient.SendAsync(request, token != null ? token.Token : CancellationToken.None);
+                hClient.Dispose();
 
 
                 if(fs != null)
@@ -183,7 +185,8 @@ namespace ELVENO.PrintMeDriver.PrintMeClient
                     fs.Close();
                 }
 
-                return await System.Threading.Tasks.Task.FromResult(hr.Content.ReadAsStringAsync().Result);
+                using (hr)
+                    return await System.Threading.Tasks.Task.FromResult(hr.Content.ReadAsStringAsync().Result);
             }
             catch (Exception ex)
             {
@@ -222,7 +225,8 @@ namespace ELVENO.PrintMeDriver.PrintMeClient
 
                 WebProxy webProxy = WebProxy.GetDefaultProxy();
                 webProxy.UseDefaultCredentials = true;
-                webProxy.Credentials = cred;
+                if (cred != null)
+                    webProxy.Credentials = cred;
                 HttpClientHandler httpClientHandler = new HttpClientHandler
                 {
                     Proxy = webProxy,
@@ -238,15 +242,17 @@ namespace ELVENO.PrintMeDriver.PrintMeClient
                 request = new HttpRequestMessage(HttpMethod.Get, absApiUri);
 
                 var res = hClient.SendAsync(request).Result;
+                hClient.Dispose();
 
                 if (res.StatusCode == (HttpStatusCode)429)   
                     throw new Exception("Reached maximum limit");
 
                 serverTime = res.Content.ReadAsStringAsync().Result;
+                res.Dispose();
 
                 int stime;
 
-                int.TryParse(serverTime.Substring(serverTime.IndexOf(":") + 1, serverTime.IndexOf("}") - serverTime.IndexOf(":") - 1), out stime);
+                stime = int.Parse(serverTime.Substring(serverTime.IndexOf(":") + 1, serverTime.IndexOf("}") - serverTime.IndexOf(":") - 1));
 
                 return stime;
             }

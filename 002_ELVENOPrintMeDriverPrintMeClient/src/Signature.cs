@@ -59,9 +59,8 @@ namespace ELVENO.PrintMeDriver.PrintMeClient
                 ASCIIEncoding encoding = new ASCIIEncoding();
                 byte[] msg = byteData.ToArray();
 
-                HMACSHA256 hmac = new HMACSHA256(secret);
-
-                return Convert.ToBase64String(hmac.ComputeHash(msg));
+                using (HMACSHA256 hmac = new HMACSHA256(secret))
+                    return Convert.ToBase64String(hmac.ComputeHash(msg));
             }
             catch
             {
