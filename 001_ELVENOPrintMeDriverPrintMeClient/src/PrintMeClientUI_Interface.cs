@@ -36,8 +36,8 @@ namespace ELVENO.PrintMeDriver.PrintMeClientUI
         public PMUI_API_RESULT PMUIClientShowPreferences(string pPrinterName)
         {
             PMUI_API_RESULT result = PMUI_API_RESULT.PMUI_API_SUCCESS;
-            // Exceptions are only written to the log and never rethrown, so this method, like the
-            // others here, always returns PMUI_API_SUCCESS to the driver.
+            // Exceptions are only written to the log and never rethrown, so this method, like
+            // PMUIClientTerminate, always returns PMUI_API_SUCCESS to the driver.
             try
              {
                  // Each call builds a fresh client and replaces the one made by the constructor or
@@ -67,6 +67,7 @@ namespace ELVENO.PrintMeDriver.PrintMeClientUI
             }
             catch (Exception exp)
             {
+                result = PMUI_API_RESULT.PMUI_API_ERROR;
                 Utilities.WriteLog("Time: " + DateTime.Now.ToString() + "Exception occurred. Source: " + exp.Source + " Message: " + exp.Message + " Stacktrace: " + exp.StackTrace + " InnerException: " + exp.InnerException);
             }
             return result;
