@@ -59,8 +59,6 @@ namespace ELVENO.PrintMeDriver.PrintMeClient
             string absApiUri = RESTAPIClient.HOST + api;
             string rawUri = api;
             string reqMethod = string.Empty;
-            string reqUrl = string.Empty;
-            string response = string.Empty;
             StreamContent streamContent = null;
             FileStream fs = null;
 
@@ -73,7 +71,6 @@ namespace ELVENO.PrintMeDriver.PrintMeClient
                 else if ((serverTime - timestamp) > 120)
                     timestamp = serverTime;
 
-                HttpClient hClient = null;
                 System.Net.ServicePointManager.FindServicePoint(new Uri(RESTAPIClient.HOST)).ConnectionLeaseTimeout = 15 * 60000; // 15 minutes
                 System.Net.ServicePointManager.DefaultConnectionLimit = 100;
                 System.Net.ServicePointManager.SecurityProtocol = SecurityProtocolType.Ssl3 | SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
@@ -98,7 +95,7 @@ namespace ELVENO.PrintMeDriver.PrintMeClient
                     UseProxy = true,
                 };
 
-                hClient = new HttpClient(httpClientHandler);
+                HttpClient hClient = new HttpClient(httpClientHandler);
                 hClient.BaseAddress = new Uri(RESTAPIClient.HOST);
 
                 hClient.DefaultRequestHeaders.Add(RESTAPIClient.TIMESTAMP, timestamp.ToString());
@@ -107,15 +104,13 @@ namespace ELVENO.PrintMeDriver.PrintMeClient
 
                 hClient.Timeout = TimeSpan.FromSeconds(timeout);
 
-                string skey = RESTAPIClient.SKEY;
-
                 MemoryStream byteData = new MemoryStream();
 
                 byte[] formData = new byte[0];
 
                 NameValueCollection queryString = new NameValueCollection();
                 
-                byte[] tmpByteKey = Encoding.UTF8.GetBytes(skey);
+                byte[] tmpByteKey = Encoding.UTF8.GetBytes(RESTAPIClient.SKEY);
 
                 if (webMethod == ConstantsAndEnums.WEBMETHODS.GET)
                     reqMethod = "GET";
@@ -139,7 +134,6 @@ namespace ELVENO.PrintMeDriver.PrintMeClient
                     request = new HttpRequestMessage(HttpMethod.Get, absApiUri);
                 else if (reqMethod == "POST")
                 {
-                    request = new HttpRequestMessage(HttpMethod.Post, absApiUri);
                     if (filename == null || !File.Exists(filename))
                         throw new FileNotFoundException();
 
@@ -149,7 +143,6 @@ namespace ELVENO.PrintMeDriver.PrintMeClient
                     fs = File.OpenRead(filename);
                     streamContent = new StreamContent(fs);
                     streamContent.Headers.Add("Content-Description", documentName);
-                    ByteArrayContent fileContent = new ByteArrayContent(streamContent.ReadAsByteArrayAsync().Result);
                     formDataPost.Add(streamContent, "file", Path.GetFileName(filename));
                     formDataPost.Add(new StringContent(parameters), "owner");
 
@@ -186,7 +179,7 @@ namespace ELVENO.PrintMeDriver.PrintMeClient
                 }
 
                 using (hr)
-                    return await System.Threading.Tasks.Task.FromResult(hr.Content.ReadAsStringAsync().Result);
+                    return hr.Content.ReadAsStringAsync().Result;
             }
             catch (Exception ex)
             {
@@ -204,62 +197,46 @@ namespace ELVENO.PrintMeDriver.PrintMeClient
         public int GetServerTime(string api, int timeout)
         {
             string absApiUri = RESTAPIClient.HOST + api;
-            string reqMethod = "GET";
-            string response = string.Empty;
-            string serverTime = string.Empty;
 
-            try
+            System.Net.ServicePointManager.FindServicePoint(new Uri(RESTAPIClient.HOST)).ConnectionLeaseTimeout = timeout * 1000;
+            System.Net.ServicePointManager.DefaultConnectionLimit = 100;
+            System.Net.ServicePointManager.SecurityProtocol = SecurityProtocolType.Ssl3 | SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
+
+            NetworkCredential cred = new NetworkCredential();
+            if (Utilities.config.ProxyServerUserName == null || Utilities.config.ProxyServerUserName == string.Empty)
+                cred = null;
+            else
             {
-                System.Net.ServicePointManager.FindServicePoint(new Uri(RESTAPIClient.HOST)).ConnectionLeaseTimeout = timeout * 1000;
-                System.Net.ServicePointManager.DefaultConnectionLimit = 100;
-                System.Net.ServicePointManager.SecurityProtocol = SecurityProtocolType.Ssl3 | SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
-
-                NetworkCredential cred = new NetworkCredential();
-                if (Utilities.config.ProxyServerUserName == null || Utilities.config.ProxyServerUserName == string.Empty)
-                    cred = null;
-                else
-                {
-                    cred.UserName = Utilities.config.ProxyServerUserName;
-                    cred.Password = Utilities.config.ProxyServerPassword;
-                }
-
-                WebProxy webProxy = WebProxy.GetDefaultProxy();
-                webProxy.UseDefaultCredentials = true;
-                if (cred != null)
-                    webProxy.Credentials = cred;
-                HttpClientHandler httpClientHandler = new HttpClientHandler
-                {
-                    Proxy = webProxy,
-                    UseProxy = true,
-                };
-                var hClient = new HttpClient(httpClientHandler);
-                hClient.BaseAddress = new Uri(HOST);
-                hClient.DefaultRequestHeaders.Add(RESTAPIClient.SERIAL, Utilities.MACAddress);
-                hClient.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue(@"application/json"));
-
-                HttpRequestMessage request = null;
-
-                request = new HttpRequestMessage(HttpMethod.Get, absApiUri);
-
-                var res = hClient.SendAsync(request).Result;
-                hClient.Dispose();
-
-                if (res.StatusCode == (HttpStatusCode)429)   
-                    throw new Exception("Reached maximum limit");
-
-                serverTime = res.Content.ReadAsStringAsync().Result;
-                res.Dispose();
-
-                int stime;
-
-                stime = int.Parse(serverTime.Substring(serverTime.IndexOf(":") + 1, serverTime.IndexOf("}") - serverTime.IndexOf(":") - 1));
-
-                return stime;
+                cred.UserName = Utilities.config.ProxyServerUserName;
+                cred.Password = Utilities.config.ProxyServerPassword;
             }
-            catch (Exception ex)
+
+            WebProxy webProxy = WebProxy.GetDefaultProxy();
+            webProxy.UseDefaultCredentials = true;
+            if (cred != null)
+                webProxy.Credentials = cred;
+            HttpClientHandler httpClientHandler = new HttpClientHandler
             {
-                throw;
-            }
+                Proxy = webProxy,
+                UseProxy = true,
+            };
+            var hClient = new HttpClient(httpClientHandler);
+            hClient.BaseAddress = new Uri(HOST);
+            hClient.DefaultRequestHeaders.Add(RESTAPIClient.SERIAL, Utilities.MACAddress);
+            hClient.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue(@"application/json"));
+
+            HttpRequestMessage request = new HttpRequestMessage(HttpMethod.Get, absApiUri);
+
+            var res = hClient.SendAsync(request).Result;
+            hClient.Dispose();
+
+            if (res.StatusCode == (HttpStatusCode)429)   
+                throw new Exception("Reached maximum limit");
+
+            string serverTime = res.Content.ReadAsStringAsync().Result;
+            res.Dispose();
+
+            return int.Parse(serverTime.Substring(serverTime.IndexOf(":") + 1, serverTime.IndexOf("}") - serverTime.IndexOf(":") - 1));
         }
     }
 }
