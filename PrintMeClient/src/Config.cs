@@ -25,31 +25,21 @@ namespace ELVENO.PrintMeDriver.PrintMeClient
 
         public static Config GetConfig()
         {
-            Config config = null;
             string appLocalPath = Utilities.GetInstallPath();
-            string configName = "config";
-            try
+            string configName = ConstantsAndEnums.DEFAULT_CONFIGFILE;
+            string cultureInfo=Utilities.GetDefaultCultureName();
+            if (Utilities.isStaples && cultureInfo == ConstantsAndEnums.OSLANG_FRENCH)
             {
-                string cultureInfo=Utilities.GetDefaultCultureName();
-                if (Utilities.isStaples&& cultureInfo == "fr")
-                {
-                    configName = "config"+"_"+cultureInfo;
-                }
-                string jsonFile = Path.Combine(appLocalPath, configName + ".json");
-                string tempPath = Path.Combine(Utilities.prefs.TempFilePath, configName + ".json");
-                Utilities.CreateDirectory(Utilities.prefs.TempFilePath);
-                if (!File.Exists(tempPath))
-                {
-                    File.Copy(jsonFile, tempPath);
-                }
-                config = JsonConvert.DeserializeObject<Config>(File.ReadAllText(tempPath));
-                 
+                configName = ConstantsAndEnums.DEFAULT_CONFIGFILE + "_" + cultureInfo;
             }
-            catch
+            string jsonFile = Path.Combine(appLocalPath, configName + ".json");
+            string tempPath = Path.Combine(Utilities.prefs.TempFilePath, configName + ".json");
+            Utilities.CreateDirectory(Utilities.prefs.TempFilePath);
+            if (!File.Exists(tempPath))
             {
-                throw;
+                File.Copy(jsonFile, tempPath);
             }
-            return config;
+            return JsonConvert.DeserializeObject<Config>(File.ReadAllText(tempPath));
         }
     }
 }
