@@ -29,8 +29,7 @@ namespace ELVENO.PrintMeDriver.PrintMeClientUI
         /// </summary>
         public PMUI_API_RESULT PMUIClientInitialize(string pPrinterName)
         {
-            PMUI_API_RESULT result = PMUI_API_RESULT.PMUI_API_SUCCESS;
-            return result;
+            return PMUI_API_RESULT.PMUI_API_SUCCESS;
         }
 
         public PMUI_API_RESULT PMUIClientShowPreferences(string pPrinterName)
@@ -61,7 +60,6 @@ namespace ELVENO.PrintMeDriver.PrintMeClientUI
             Utilities.DocumentName = pDocumentName;
             try
             {
-                iPMClient = new  PrintMeClientView.PrintMeClient();
                 iPMClient = new  PrintMeClientView.PrintMeClient();
                 iPMClient.OpenPrintMeClientUI(pFilePath, pDocumentName);
             }

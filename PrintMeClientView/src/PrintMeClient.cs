@@ -19,11 +19,9 @@ namespace ELVENO.PrintMeDriver.PrintMeClientView
 
             // A public result always shows the email/phone form, even when contact details are
             // already stored.
-            if ((Utilities.IsPublic()))
+            if (Utilities.IsPublic())
             {
                 FrmEmailPhoneEntry frmEmailPhoneEntry = new FrmEmailPhoneEntry(Utilities.FilePath, Utilities.DocumentName);
-                frmEmailPhoneEntry.Focus();
-                frmEmailPhoneEntry.Activate();
                 frmEmailPhoneEntry.Focus();
                 frmEmailPhoneEntry.Activate();
                 frmEmailPhoneEntry.ShowDialog();
@@ -94,26 +92,17 @@ namespace ELVENO.PrintMeDriver.PrintMeClientView
 
         public static Stream GetEmbeddedResourceStream()
         {
-            try
-            {
-                Assembly executingAssembly = Assembly.GetExecutingAssembly();
-                string DefaultCulture = Utilities.GetDefaultCultureName();
-                string resourceName = "";
-                // Only the exact culture name "fr" selects the French logo; every other culture
-                // gets English.
-                if(DefaultCulture == "fr")
-                    resourceName = "PrintMeClientView.Images.STC-Logo-Big_fr.png";
-                else
-                    resourceName = "PrintMeClientView.Images.STC-Logo-Big_en.png";
-                // Returns null when the resource name is not embedded in this assembly; the caller
-                // owns and must dispose the stream.
-                return executingAssembly.GetManifestResourceStream(resourceName);
-            }
-            catch
-            {
-                // Rethrow keeps the original stack trace; nothing is logged here.
-                throw;
-            }
+            Assembly executingAssembly = Assembly.GetExecutingAssembly();
+            string defaultCulture = Utilities.GetDefaultCultureName();
+            string resourceName = "";
+            // Only the French culture selects the French logo; every other culture gets English.
+            if(defaultCulture == ConstantsAndEnums.OSLANG_FRENCH)
+                resourceName = "PrintMeClientView.Images.STC-Logo-Big_fr.png";
+            else
+                resourceName = "PrintMeClientView.Images.STC-Logo-Big_en.png";
+            // Returns null when the resource name is not embedded in this assembly; the caller
+            // owns and must dispose the stream.
+            return executingAssembly.GetManifestResourceStream(resourceName);
         }
     }
 }
