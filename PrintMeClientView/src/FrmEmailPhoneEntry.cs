@@ -328,7 +328,7 @@ namespace ELVENO.PrintMeDriver.PrintMeClientView
                     // extension. For example, C:\spool\job.ps is checked as C:\spool\job.pdf.
                     if (Utilities.IsFileTooBig(Path.GetDirectoryName(FilePath) + "\\" + Path.GetFileNameWithoutExtension(FilePath) + ".pdf"))
                     {
-                        FrmError frmError = new FrmError("PdfSize");
+                        FrmError frmError = new FrmError(ConstantsAndEnums.PDFSIZE);
                         Hide();
                         frmError.Focus();
                         frmError.ShowDialog();
@@ -341,39 +341,39 @@ namespace ELVENO.PrintMeDriver.PrintMeClientView
                         frmProgress.Focus();
                         frmProgress.ShowDialog();
                     }
-                    else if (!Utilities.IsPublic())
+                    else
                     {
                         // Outside public mode the address is written into the configuration and
                         // persisted before the next form is shown.
                         Utilities.config.EmailTo = txtEmailOrMobile.Text.Trim().TrimEnd('.');
-                        FrmProgress frm3 = new FrmProgress(FilePath, documentName);
+                        FrmProgress frmProgress = new FrmProgress(FilePath, documentName);
                         Utilities.UpdateConfig(Utilities.config);
                         Hide();
-                        frm3.Focus();
-                        frm3.ShowDialog();
+                        frmProgress.Focus();
+                        frmProgress.ShowDialog();
                     }
                 }
-                else if (!isConversionCompleted)
+                else
                 {
                     // The conversion is still running, so FrmConversionProgress takes over and can
                     // read the static isConversionCompleted when it finishes.
                     if (Utilities.IsPublic())
                     {
-                        FrmConversionProgress frm2 = new FrmConversionProgress(FilePath, documentName, "FrmEmailPhoneEntry", true, "EmailTo", txtEmailOrMobile.Text.Trim());
+                        FrmConversionProgress frmConversionProgress = new FrmConversionProgress(FilePath, documentName, "FrmEmailPhoneEntry", true, "EmailTo", txtEmailOrMobile.Text.Trim());
                         Hide();
-                        frm2.Focus();
-                        frm2.ShowDialog();
-                        frm2.Dispose();
+                        frmConversionProgress.Focus();
+                        frmConversionProgress.ShowDialog();
+                        frmConversionProgress.Dispose();
                     }
-                    else if (!Utilities.IsPublic())
+                    else
                     {
                         Utilities.config.EmailTo = txtEmailOrMobile.Text.Trim().TrimEnd('.');
                         Utilities.UpdateConfig(Utilities.config);
-                        FrmConversionProgress frm1 = new FrmConversionProgress(FilePath, documentName, "FrmEmailPhoneEntry");
+                        FrmConversionProgress frmConversionProgress = new FrmConversionProgress(FilePath, documentName, "FrmEmailPhoneEntry");
                         Hide();
-                        frm1.Focus();
-                        frm1.ShowDialog();
-                        frm1.Dispose();
+                        frmConversionProgress.Focus();
+                        frmConversionProgress.ShowDialog();
+                        frmConversionProgress.Dispose();
                     }
                 }
             }
@@ -466,7 +466,7 @@ namespace ELVENO.PrintMeDriver.PrintMeClientView
                 if (isConversionCompleted && Utilities.IsFileTooBig(Path.GetDirectoryName(FilePath) + "\\" + Path.GetFileNameWithoutExtension(FilePath) + ".pdf"))
                 {
                     //Check if PDF file size is too big
-                    FrmError frmError = new FrmError("PdfSize");
+                    FrmError frmError = new FrmError(ConstantsAndEnums.PDFSIZE);
                     frmError.Focus();
                     frmError.ShowDialog();
                     return;
@@ -633,7 +633,7 @@ namespace ELVENO.PrintMeDriver.PrintMeClientView
                             Hide();
                         }
                         // ShowDialog blocks this handler until the error form is closed.
-                        FrmError frmError = new FrmError("ConversionFailure");
+                        FrmError frmError = new FrmError(ConstantsAndEnums.CONVERSIONFAILURE);
                         frmError.Focus();
                         frmError.ShowDialog();
                     }

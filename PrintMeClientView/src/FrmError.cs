@@ -152,27 +152,27 @@ namespace ELVENO.PrintMeDriver.PrintMeClientView
 
                 switch (errorMessageCategory)
                 {
-                    case "ConnectionTimeout":
+                    case ConstantsAndEnums.CONNECTIONTIMEOUT:
                         linkLblError.Text = Utilities.localValues.FirstOrDefault(a => a.Key == "lblConnectionTimeout").Value;
                         break;
-                    case "ConversionFailure":
+                    case ConstantsAndEnums.CONVERSIONFAILURE:
                         linkLblError.Text = Utilities.localValues.FirstOrDefault(a => a.Key == "lblConversionFailure").Value;
                         break;
-                    case "CreateDRNTimeout":
+                    case ConstantsAndEnums.CREATEDRNTIMEOUT:
                         linkLblError.Text = Utilities.localValues.FirstOrDefault(a => a.Key == "lblCreateDRNTimeout").Value;
                         break;
-                    case "GetDRNTimeout":
+                    case ConstantsAndEnums.GETDRNTIMEOUT:
                         linkLblError.Text = Utilities.localValues.FirstOrDefault(a => a.Key == "lblGetDRNTimeout").Value;
                         break;
-                    case "PdfSize":
+                    case ConstantsAndEnums.PDFSIZE:
                         linkLblError.Text = Utilities.localValues.FirstOrDefault(a => a.Key == "lblPdfSize").Value;
                         break;
-                    case "MaximumLimitReached":
+                    case ConstantsAndEnums.MAXIMUMLIMITREACHED:
                         linkLblError.Text = Utilities.localValues.FirstOrDefault(a => a.Key == "lblMaximumLimitReached").Value;
                         break;
                 }
 
-                if (errorMessageCategory == "PdfSize" || errorMessageCategory == "ConversionFailure" || errorMessageCategory == "MaximumLimitReached")
+                if (errorMessageCategory == ConstantsAndEnums.PDFSIZE || errorMessageCategory == ConstantsAndEnums.CONVERSIONFAILURE || errorMessageCategory == ConstantsAndEnums.MAXIMUMLIMITREACHED)
                 {
                     // These messages carry no link. The zero-length link leaves none of their text
                     // clickable.
