@@ -12,6 +12,6 @@ namespace ELVENO.PrintMeDriver.PrintMeClient
         public string Status { get; set; }
 
         [JsonProperty("Documents")]
-        public List<Document> Document { get; set; }
+        public List<Document> Documents { get; set; }
     }
 }

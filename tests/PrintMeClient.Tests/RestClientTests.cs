@@ -38,7 +38,7 @@ namespace PrintMeClient.Tests
 
             Assert.Equal(content, Server.Documents[drn.DocID].File);
             Assert.Equal(owner, Server.Documents[drn.DocID].Owner);
-            Assert.Equal("Upload.pdf", drn.Document.Single().Name);
+            Assert.Equal("Upload.pdf", drn.Documents.Single().Name);
             Assert.True(recorder.Percentages.Count > 20);
             Assert.Equal(recorder.Percentages.OrderBy(p => p), recorder.Percentages);
             Assert.Equal(100, recorder.Percentages.Last());
