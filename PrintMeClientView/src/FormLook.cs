@@ -39,12 +39,7 @@ namespace ELVENO.PrintMeDriver.PrintMeClientView
             if (Utilities.isStaples)
             {
                 picSmallLogo.Hide();
-                using (Stream logoStream = PrintMeClient.GetEmbeddedResourceStream())
-                {
-                    if (logoStream != null)
-                        using (Image logoImage = Image.FromStream(logoStream))
-                            picBigLogo.Image = new Bitmap(logoImage);
-                }
+                ShowEmbeddedLogo(picBigLogo);
             }
             else if (Utilities.config.SecondaryLogo != "")
             {
@@ -54,6 +49,20 @@ namespace ELVENO.PrintMeDriver.PrintMeClientView
                 picBigLogo.ImageLocation = Utilities.config.MainLogo;
             if (Utilities.config.WinTaskbarIcon.Trim() != string.Empty)
                 form.Icon = new Icon(Utilities.config.WinTaskbarIcon.Trim());
+        }
+
+        /// <summary>
+        /// Shows the culture's embedded logo; without one the designer image stays. The image is
+        /// copied, as GDI+ may read an image's stream again after loading, and this one closes here.
+        /// </summary>
+        internal static void ShowEmbeddedLogo(PictureBox picBigLogo)
+        {
+            using (Stream logoStream = PrintMeClient.GetEmbeddedResourceStream())
+            {
+                if (logoStream != null)
+                    using (Image logoImage = Image.FromStream(logoStream))
+                        picBigLogo.Image = new Bitmap(logoImage);
+            }
         }
 
         private static void OpenPage(string url)

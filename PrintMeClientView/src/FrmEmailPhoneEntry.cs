@@ -241,14 +241,7 @@ namespace ELVENO.PrintMeDriver.PrintMeClientView
                     picSmallLogo.Hide();
                     // The embedded logo replaces the big logo only when the resource stream
                     // exists. Otherwise the designer image stays.
-                    using (var logoStream = PrintMeClient.GetEmbeddedResourceStream())
-                    {
-                        if (logoStream != null)
-                        {
-                            using (var logoImage = Image.FromStream(logoStream))
-                                picBigLogo.Image = new Bitmap(logoImage);
-                        }
-                    }
+                    FormLook.ShowEmbeddedLogo(picBigLogo);
                 }
                 else
                 {

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using ELVENO.PrintMeDriver.PrintMeClient;
@@ -129,14 +128,7 @@ namespace ELVENO.PrintMeDriver.PrintMeClientView
                 if (Utilities.isStaples)
                 {
                     picSmallLogo.Hide();
-                    using (Stream bigLogo = PrintMeClient.GetEmbeddedResourceStream())
-                    {
-                        if (bigLogo != null)
-                        {
-                            using (Image bgImage = Image.FromStream(bigLogo))
-                                picBigLogo.Image = new Bitmap(bgImage);
-                        }
-                    }
+                    FormLook.ShowEmbeddedLogo(picBigLogo);
                 }
                 else
                 {

@@ -185,14 +185,7 @@ namespace ELVENO.PrintMeDriver
                     {
                         picSmallLogo.Hide();
 
-                        using (Stream imageStream = PrintMeClient.GetEmbeddedResourceStream())
-                        {
-                            if (imageStream != null)
-                            {
-                                using (Image image = Image.FromStream(imageStream))
-                                    picBigLogo.Image = new Bitmap(image);
-                            }
-                        }
+                        FormLook.ShowEmbeddedLogo(picBigLogo);
                     }
                     else
                     {
