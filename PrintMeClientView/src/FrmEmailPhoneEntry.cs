@@ -319,7 +319,7 @@ namespace ELVENO.PrintMeDriver.PrintMeClientView
                 {
                     // The PDF path keeps the folder and base name of FilePath and swaps the
                     // extension. For example, C:\spool\job.ps is checked as C:\spool\job.pdf.
-                    if (Utilities.IsFileTooBig(Path.GetDirectoryName(FilePath) + "\\" + Path.GetFileNameWithoutExtension(FilePath) + ".pdf"))
+                    if (Utilities.IsFileTooBig(Utilities.GetPdfPath(FilePath)))
                     {
                         FrmError frmError = new FrmError(ConstantsAndEnums.PDFSIZE);
                         Hide();
@@ -456,7 +456,7 @@ namespace ELVENO.PrintMeDriver.PrintMeClientView
                 Hide();
                 // The size check only applies once the PDF exists. Before that, the user goes to
                 // the conversion form.
-                if (isConversionCompleted && Utilities.IsFileTooBig(Path.GetDirectoryName(FilePath) + "\\" + Path.GetFileNameWithoutExtension(FilePath) + ".pdf"))
+                if (isConversionCompleted && Utilities.IsFileTooBig(Utilities.GetPdfPath(FilePath)))
                 {
                     //Check if PDF file size is too big
                     FrmError frmError = new FrmError(ConstantsAndEnums.PDFSIZE);
